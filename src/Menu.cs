@@ -76,10 +76,12 @@ public class Menu : MonoBehaviour
 
     private void ShowCBigAds()
     {
+        this.adsmanager.ShownterstitialAd();
     }
 
     private void RequestFullAd()
     {
+        this.adsmanager.ShownterstitialAd();
     }
 
     private void LoadFullAd()
@@ -1611,6 +1613,7 @@ public class Menu : MonoBehaviour
 
     private void OpenLeaderBoard()
     {
+        Social.ShowLeaderboardUI();
     }
 
     /// <summary>
