@@ -95,11 +95,11 @@ namespace UnityEngine
             get { return this; }
         }
 
-        public bool activeSelf { get; private set; } = true;
+        private bool active = true;
 
         public bool activeInHierarchy
         {
-            get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
         /// <summary>The active object of that name, or null.</summary>
@@ -128,7 +128,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            activeSelf = value;
+            active = value;
         }
 
         /// <summary>Calls the method of that name on each MonoBehaviour of this object.</summary>
