@@ -27,7 +27,7 @@ moreGui - -0.5 0.25
 leadGui - 1.5 0.05
 achGui - 1.5 0.05
 rateBtn - 0.42 -1
-storeGui - 0.8 0.85
+storeGui - -0.5 0.85
 settingObj1 - 2 0
 settingObj2 - 2 0
 chains0 settingObj1 0.05 0.3

@@ -228,6 +228,17 @@ public class Menu : MonoBehaviour
             "easetype",
             "spring"
         }));
+        iTween.MoveTo(this.storeGui.gameObject, iTween.Hash(new object[]
+        {
+            "x",
+            0.05,
+            "time",
+            0.8,
+            "delay",
+            1.0,
+            "easetype",
+            "spring"
+        }));
         iTween.MoveTo(this.settingGui.gameObject, iTween.Hash(new object[]
         {
             "x",

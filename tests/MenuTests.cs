@@ -86,6 +86,7 @@ public class MenuTests : Scene
         Do("tap backStoreGui", "wait 3");
         Assert.Equal(2f, X("storeObj2"));
         Assert.Equal(0.05f, X("playGui"));
+        Assert.Equal(0.05f, X("storeGui"));
     }
 
     [Fact]
