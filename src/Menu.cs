@@ -48,12 +48,12 @@ public class Menu : MonoBehaviour
     }
 
     /// <summary>
-    /// Only waits a random time between xval and yval seconds, then ends. The label in at is not
-    /// used by the body.
+    /// Only waits a random time between minSeconds and maxSeconds, then ends. The label in at is
+    /// not used by the body.
     /// </summary>
-    private IEnumerator ShowAd(string at, float xval, float yval)
+    private IEnumerator ShowAd(string at, float minSeconds, float maxSeconds)
     {
-        yield return new WaitForSeconds(UnityEngine.Random.Range(xval, yval));
+        yield return new WaitForSeconds(UnityEngine.Random.Range(minSeconds, maxSeconds));
     }
 
     private void LoadBgSound()
@@ -63,10 +63,10 @@ public class Menu : MonoBehaviour
         // lookup string breaks this check.
         if (GameObject.Find("BGSound(Clone)") == null)
         {
-            GameObject gameObject = Instantiate(Resources.Load("BGSound")) as GameObject;
+            GameObject bgSound = Instantiate(Resources.Load("BGSound")) as GameObject;
             // The sound object is placed at the main camera. That is normally where the
             // AudioListener sits, so the music plays without distance falloff.
-            gameObject.transform.position = Camera.main.transform.position;
+            bgSound.transform.position = Camera.main.transform.position;
         }
         else
         {
@@ -1634,12 +1634,12 @@ public class Menu : MonoBehaviour
     /// The inset origin stays at 0,0, so the widget grows up and to the right from its transform
     /// position.
     /// </summary>
-    private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
+    private void GuiTextureSizer(GUITexture guiTexture, float textureWidth, float textureHeight)
     {
         // Width and height are scaled separately, so the aspect ratio follows the screen, not the
         // art. A 1:1 level tile stays square only on screens with a 16:10 shape like the
         // reference.
-        guitextureName.pixelInset = new Rect(0f, 0f, (float)Screen.width * (textureWidth / this.buildTexPageWidth), (float)Screen.height * (textureHeight / this.buildTexPageHeight));
+        guiTexture.pixelInset = new Rect(0f, 0f, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
     }
 
     private AdsHandlerWG adsmanager;
