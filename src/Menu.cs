@@ -8,7 +8,7 @@ public class Menu : MonoBehaviour
         this.adsmanager = FindObjectOfType<AdsHandlerWG>();
         // Every widget is sized before any tween starts, so the slide-in uses final sizes. The
         // numbers are art sizes in the 1280x800 reference layout.
-        this.GuiTextureSizer(this.bgGui, 1280f, 800f);
+        this.GuiTextureSizer(this.bgGui, this.buildTexPageWidth, this.buildTexPageHeight);
         this.GuiTextureSizer(this.hillGui, 650f, 333f);
         this.GuiTextureSizer(this.climbGui, 316f, 107f);
         this.GuiTextureSizer(this.furiousGui, 544f, 94f);
@@ -132,7 +132,7 @@ public class Menu : MonoBehaviour
             this.GuiTextureSizer(this.chains[i], 36f, 231f);
         }
         this.GuiTextureSizer(this.logo, 523f, 249f);
-        this.GuiTextureSizer(this.paneltop, 1280f, 114f);
+        this.GuiTextureSizer(this.paneltop, this.buildTexPageWidth, 114f);
         this.GuiTextureSizer(this.bigSettingPanel, 856f, 575f);
         this.GuiTextureSizer(this.moreGameSetGui, 417f, 108f);
         this.GuiTextureSizer(this.soundGui, 322f, 108f);
@@ -143,7 +143,7 @@ public class Menu : MonoBehaviour
 
     private void SetStorePage()
     {
-        this.GuiTextureSizer(this.panelStoretop, 1280f, 114f);
+        this.GuiTextureSizer(this.panelStoretop, this.buildTexPageWidth, 114f);
         this.GuiTextureSizer(this.bigStorePanel, 1002f, 419f);
         this.GuiTextureSizer(this.storeTitle, 303f, 94f);
         this.GuiTextureSizer(this.backStoreGui, 83f, 76f);
@@ -157,7 +157,7 @@ public class Menu : MonoBehaviour
 
     private void SetModePage()
     {
-        this.GuiTextureSizer(this.panelModetop, 1280f, 114f);
+        this.GuiTextureSizer(this.panelModetop, this.buildTexPageWidth, 114f);
         this.GuiTextureSizer(this.modeTitle, 856f, 594f);
         this.GuiTextureSizer(this.backMode, 275f, 112f);
         this.GuiTextureSizer(this.mode1Gui, 275f, 420f);
@@ -166,7 +166,7 @@ public class Menu : MonoBehaviour
 
     private void SetLevelSelPage()
     {
-        this.GuiTextureSizer(this.panelLevelSel, 1280f, 114f);
+        this.GuiTextureSizer(this.panelLevelSel, this.buildTexPageWidth, 114f);
         this.GuiTextureSizer(this.bigLevelPanel, 1002f, 419f);
         this.GuiTextureSizer(this.backlevelGui, 275f, 115f);
         this.GuiTextureSizer(this.nextGui, 163f, 136f);
